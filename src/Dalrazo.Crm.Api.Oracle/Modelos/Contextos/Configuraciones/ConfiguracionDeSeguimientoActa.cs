@@ -1,0 +1,50 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
+
+using Dalrazo.Crm.Api.Abstracciones.Modelos.Dominio;
+
+namespace Dalrazo.Crm.Api.Oracle.Modelos.Contextos.Configuraciones;
+
+[EntityTypeConfiguration(typeof(ConfiguracionDeSeguimientoActa))]
+public class ConfiguracionDeSeguimientoActa : IEntityTypeConfiguration<SeguimientoReserva>
+{
+	public const string TABLA = "CRM_SEGUIMIENTOACTA";
+
+	public void Configure(EntityTypeBuilder<SeguimientoReserva> entity)
+	{
+		entity.ToTable(TABLA);
+
+		entity.Property(e => e.AgendaId)
+			.HasColumnName("AgendaId");
+
+		entity.HasOne(e => e.Agenda).WithOne();
+
+		entity.Property(e => e.Transcripcion)
+			.HasColumnName("Transcripcion");
+
+		entity.Property(e => e.Acta)
+			.HasColumnName("Acta")
+			.IsRequired(false);
+
+		entity.Property(e => e.Revisada)
+			.HasColumnName("Revisada");
+
+		SeguimientoReserva seguimiento1 = new()
+		{
+			Id = "SEGUI1",
+			AgendaId = "AGE1",
+			Transcripcion = "Transcripcion1",
+			Acta = "Acta1",
+
+		};
+		SeguimientoReserva seguimiento2 = new()
+		{
+			Id = "SEGUI2",
+			AgendaId = "AGE2",
+			Transcripcion = "Transcripcion2",
+			Acta = "Acta2",
+		};
+
+		entity.HasData(seguimiento1, seguimiento2);
+	}
+}
