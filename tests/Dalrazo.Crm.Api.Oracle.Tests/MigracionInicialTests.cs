@@ -15,7 +15,7 @@ public class MigracionInicialTests
     private static HashSet<string> Tablas(string patron, string script) =>
         Regex.Matches(script, patron).Select(m => m.Groups[1].Value).ToHashSet();
 
-    private static (string Up, string Down, Migration Migracion) Inicial()
+    internal static (string Up, string Down, Migration Migracion) Inicial()
     {
         using var contexto = new FabricaContextoOracleCrm().CreateDbContext([]);
         var migrador = contexto.GetService<IMigrator>();

@@ -1,0 +1,28 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Migrations.Operations;
+using Dalrazo.Crm.Api.Oracle.Modelos.Contextos;
+
+namespace Dalrazo.Crm.Api.Oracle.Tests;
+
+public class ModeloTests
+{
+    [Fact]
+    public void El_modelo_del_contexto_tiene_el_esquema_de_la_instantanea()
+    {
+        using var contexto = new FabricaContextoOracleCrm().CreateDbContext([]);
+        var instantanea = contexto.GetService<IModelRuntimeInitializer>()
+            .Initialize(contexto.GetService<IMigrationsAssembly>().ModelSnapshot!.Model);
+
+        var operaciones = contexto.GetService<IMigrationsModelDiffer>().GetDifferences(
+            instantanea.GetRelationalModel(), contexto.GetService<IDesignTimeModel>().Model.GetRelationalModel());
+
+        // Solo cambian los datos de prueba; cualquier otra operación es un cambio de esquema.
+        Assert.Empty(
+            from o in operaciones
+            where o is not (InsertDataOperation or UpdateDataOperation or DeleteDataOperation)
+            select $"{o.GetType().Name} {(o as ITableMigrationOperation)?.Table} {o.GetType().GetProperty("Name")?.GetValue(o)}");
+    }
+}
