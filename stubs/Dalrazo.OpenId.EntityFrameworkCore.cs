@@ -24,6 +24,7 @@ public static class ExtensionesModelBuilderOpenId
             b.HasOne(s => s.Application).WithMany(a => a.Sessions).HasForeignKey("ApplicationId");
             b.HasMany(s => s.Authorizations).WithOne(a => a.Session).HasForeignKey("SessionId");
             b.HasMany(s => s.Tokens).WithOne(t => t.Session).HasForeignKey("SessionId");
+            b.ToTable(prefijo + "OpenIddictSessions");
         });
 
         builder.Entity<OpenIdEntityFrameworkCoreApplication>().ToTable(prefijo + "OpenIddictApplications");
@@ -31,7 +32,6 @@ public static class ExtensionesModelBuilderOpenId
         builder.Entity<OpenIdEntityFrameworkCoreScope>().ToTable(prefijo + "OpenIddictScopes");
         builder.Entity<OpenIdEntityFrameworkCoreToken>().ToTable(prefijo + "OpenIddictTokens")
             .Property(t => t.Type).HasMaxLength(50);
-        builder.Entity<OpenIdEntityFrameworkCoreSession>().ToTable(prefijo + "OpenIddictSessions");
 
         return builder;
     }
