@@ -1,5 +1,9 @@
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Migrations.Operations;
+using Microsoft.Extensions.Options;
+using Dalrazo.Configuraciones.ConfiguracionesContextoBd;
 using Dalrazo.Crm.Api.Abstracciones.Modelos.Dominio;
 using Dalrazo.Crm.Api.Oracle.Modelos.Contextos;
 
@@ -34,6 +38,17 @@ public class ConsultasTests
         Assert.Equal(EntityState.Added, contexto.Entry(contacto).State);
         Assert.True(Guid.TryParse(contacto.Id, out _));
         Assert.Equal(Entidad.TipoEntidad.CONTACTO, contacto.Tipo);
+    }
+
+    [Fact]
+    public void El_contexto_usa_la_conexion_que_recibe()
+    {
+        const string conexion = "User Id=crm;Password=crm;Data Source=localhost:1521/CRM";
+        var opciones = new DbContextOptionsBuilder<ContextoOracleCrm>().UseOracle(conexion).Options;
+        using var contexto = new ContextoOracleCrm(opciones, Options.Create(new OpcionesContextoBd()));
+
+        Assert.Equal(conexion, contexto.Database.GetConnectionString());
+        Assert.Contains("\"CRM__Migrations\"", contexto.GetService<IHistoryRepository>().GetCreateScript());
     }
 
     [Fact]

@@ -1,7 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Options;
 using Oracle.EntityFrameworkCore;
-using Oracle.ManagedDataAccess.Client;
 using Dalrazo.Configuraciones.ConfiguracionesContextoBd;
 using Dalrazo.Crm.Api.Abstracciones.Modelos.Dominio;
 using Dalrazo.Crm.Api.Contextos;
@@ -18,12 +17,6 @@ public class ContextoOracleCrm(
     {
         options
             .UseOracle(
-                new OracleConnectionStringBuilder
-                {
-                    UserID = "<DB_USER>",
-                    Password = "<DB_PASSWORD>",
-                    DataSource = "(DESCRIPTION = (ADDRESS_LIST = (ADDRESS = (PROTOCOL = TCP)(HOST = db-server.example)(PORT = 1521))) (CONNECT_DATA = (SERVICE_NAME = id2) (SERVER = DEDICATED)))",
-                }.ToString(),
                 x => x
                     .MigrationsHistoryTable("CRM__Migrations")
                     .UseOracleSQLCompatibility(OracleSQLCompatibility.DatabaseVersion21));

@@ -7,7 +7,7 @@ using Dalrazo.Configuraciones.ConfiguracionesContextoBd;
 namespace Dalrazo.Crm.Api.Oracle.Modelos.Contextos;
 
 /// <summary>
-/// Crea el contexto para las herramientas de EF Core (dotnet ef); la conexión es la de OnConfiguring.
+/// Crea el contexto para las herramientas de EF Core (dotnet ef); la conexión la da su opción --connection.
 /// </summary>
 public class FabricaContextoOracleCrm : IDesignTimeDbContextFactory<ContextoOracleCrm>
 {
