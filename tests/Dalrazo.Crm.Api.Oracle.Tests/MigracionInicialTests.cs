@@ -1,6 +1,7 @@
 using System.Text.RegularExpressions;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Migrations.Operations;
 using Dalrazo.Crm.Api.Oracle.Modelos.Contextos;
@@ -24,6 +25,26 @@ public class MigracionInicialTests
         return (migrador.GenerateScript(toMigration: "Inicial"),
             migrador.GenerateScript(fromMigration: "Inicial", toMigration: Migration.InitialDatabase),
             migracion);
+    }
+
+    /// <summary>
+    /// Las filas de datos de prueba cuya clave ajena nombra una fila que ningún dato de prueba inserta.
+    /// </summary>
+    internal static IEnumerable<string> ReferenciasSinFila(IModel modelo)
+    {
+        static string Valores(IDictionary<string, object?> fila, IEnumerable<IProperty> propiedades) =>
+            string.Join("|", propiedades.Select(p => fila.TryGetValue(p.Name, out var v) ? v : null));
+
+        return
+            from entidad in modelo.GetEntityTypes()
+            from fk in entidad.GetForeignKeys()
+            let claves = fk.PrincipalEntityType.GetDerivedTypesInclusive()
+                .SelectMany(t => t.GetSeedData()).Select(f => Valores(f, fk.PrincipalKey.Properties)).ToHashSet()
+            from fila in entidad.GetSeedData()
+            where fk.Properties.All(p => fila.TryGetValue(p.Name, out var v) && v != null)
+            let valores = Valores(fila, fk.Properties)
+            where !claves.Contains(valores)
+            select $"{entidad.GetTableName()}.{string.Join(",", fk.Properties.Select(p => p.Name))} = {valores}";
     }
 
     [Fact]
@@ -59,6 +80,12 @@ public class MigracionInicialTests
         Assert.Equal(8, interna.Count);
         Assert.All(interna, f => Assert.Contains(f.Cambio, new[] { "OPORTUNIDAD", "CONTACTO", "AGENDA" }));
         Assert.All(interna, f => Assert.True(f.AgendaId is null or "1000A" or "1001A" or "1002A" or "1003A"));
+
+        // Los seguimientos de acta y las demás filas apuntan a filas que la migración inserta.
+        Assert.Empty(ReferenciasSinFila(migracion.TargetModel!));
+        var seguimientos = inserciones.Single(i => i.Table == "CRM_SEGUIMIENTOACTA");
+        Assert.All(Enumerable.Range(0, seguimientos.Values.GetLength(0)), fila => Assert.Contains(
+            seguimientos.Values[fila, Array.IndexOf(seguimientos.Columns, "AgendaId")], new[] { "1000A", "1001A", "1002A", "1003A" }));
     }
 
     [Fact]

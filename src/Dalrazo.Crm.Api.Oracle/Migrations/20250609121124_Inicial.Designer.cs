@@ -1484,7 +1484,7 @@ public partial class Inicial: Migration
                         FechaAlta = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
                         Tipo = "ACTIVIDAD_REUNION",
                         Acta = "Acta1",
-                        AgendaId = "AGE1",
+                        AgendaId = "1000A",
                         Revisada = false,
                         Transcripcion = "Transcripcion1"
                     },
@@ -1494,7 +1494,7 @@ public partial class Inicial: Migration
                         FechaAlta = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
                         Tipo = "ACTIVIDAD_REUNION",
                         Acta = "Acta2",
-                        AgendaId = "AGE2",
+                        AgendaId = "1001A",
                         Revisada = false,
                         Transcripcion = "Transcripcion2"
                     });

@@ -918,8 +918,8 @@ namespace Dalrazo.Crm.Api.Oracle.Migrations
                 columns: new[] { "Id", "Acta", "AgendaId", "FechaBaja", "Revisada", "Tipo", "Transcripcion" },
                 values: new object[,]
                 {
-                    { "SEGUI1", "Acta1", "AGE1", null, false, "ACTIVIDAD_REUNION", "Transcripcion1" },
-                    { "SEGUI2", "Acta2", "AGE2", null, false, "ACTIVIDAD_REUNION", "Transcripcion2" }
+                    { "SEGUI1", "Acta1", "1000A", null, false, "ACTIVIDAD_REUNION", "Transcripcion1" },
+                    { "SEGUI2", "Acta2", "1001A", null, false, "ACTIVIDAD_REUNION", "Transcripcion2" }
                 });
 
             migrationBuilder.InsertData(

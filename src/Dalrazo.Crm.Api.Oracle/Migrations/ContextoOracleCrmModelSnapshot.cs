@@ -1486,7 +1486,7 @@ namespace Dalrazo.Crm.Api.Oracle.Migrations
                             FechaAlta = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
                             Tipo = "ACTIVIDAD_REUNION",
                             Acta = "Acta1",
-                            AgendaId = "AGE1",
+                            AgendaId = "1000A",
                             Revisada = false,
                             Transcripcion = "Transcripcion1"
                         },
@@ -1496,7 +1496,7 @@ namespace Dalrazo.Crm.Api.Oracle.Migrations
                             FechaAlta = new DateTime(1, 1, 1, 0, 0, 0, 0, DateTimeKind.Unspecified),
                             Tipo = "ACTIVIDAD_REUNION",
                             Acta = "Acta2",
-                            AgendaId = "AGE2",
+                            AgendaId = "1001A",
                             Revisada = false,
                             Transcripcion = "Transcripcion2"
                         });

@@ -30,7 +30,7 @@ public class ConfiguracionDeNotificacionEventoVenciddo : IEntityTypeConfiguratio
                 PerteneceAId="6CADA779-97A7-428A-BE56-97631733D787",
                 Descripcion="Pendiente de acta visita reunión 2025-05-14",
                 AgendaId="1003A",
-                OportunidadId="LORRIREX",
+                OportunidadId="TRAVELPOINT",
                 Fecha=new DateTime(2025,5,15,9,0,0)
             }
             );

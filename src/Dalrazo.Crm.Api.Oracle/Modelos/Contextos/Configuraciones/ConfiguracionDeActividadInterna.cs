@@ -66,7 +66,7 @@ public class ConfiguracionDeActividadInterna : IEntityTypeConfiguration<Activida
                 Fecha = new DateTime(year: 2025, month: 4, day: 12, hour: 11, minute: 30, second: 0),
                 OportunidadId = "ZENFLOW",
                 PerteneceAId = "6CADA779-97A7-428A-BE56-97631733D787",
-                ContactoId = "contacto.uno@empresa-uno.example",
+                ContactoId = "ana.martinez@empresa-a.example",
                 Cambio = TipoCambio.eCotizacion,
                 Tipo = Entidad.TipoEntidad.ActividadInterna
             },
@@ -125,7 +125,7 @@ public class ConfiguracionDeActividadInterna : IEntityTypeConfiguration<Activida
                 Fecha = new DateTime(year: 2025, month: 3, day: 12, hour: 11, minute: 30, second: 0),
                 OportunidadId = "TRAVELPOINT",
                 PerteneceAId = "6CADA779-97A7-428A-BE56-97631733D787",
-                ContactoId = "contacto.dos@empresa-dos.example",
+                ContactoId = "unai.agirre@empresa-c.example",
                 Cambio = TipoCambio.eCotizacion,
                 Tipo = Entidad.TipoEntidad.ActividadInterna
             }

@@ -66,13 +66,13 @@ public class ConfiguracionDeContacto : IEntityTypeConfiguration<Contacto>
 						new ContactoPerteneceAUsuario
 						{
 							ContactoId = "juan.perez@empresa-a.example",
-							UsuarioId = "valeria.munoz@usuarios.example"
+							UsuarioId = "lucia.herrera@empresa.example"
 						});
 					je.HasData(
 						new ContactoPerteneceAUsuario
 						{
 							ContactoId = "ana.martinez@empresa-a.example",
-							UsuarioId = "esteban.rios@usuarios.example"
+							UsuarioId = "martin.pena@empresa.example"
 						});
 					je.HasData(
 						new ContactoPerteneceAUsuario

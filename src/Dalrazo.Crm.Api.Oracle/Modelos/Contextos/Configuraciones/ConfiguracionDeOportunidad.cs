@@ -88,14 +88,14 @@ public class ConfiguracionDeOportunidad : IEntityTypeConfiguration<Oportunidad>
 						je.HasKey(e => new { e.OportunidadId, e.ContactoId });
 						je.ToTable("CRM_OPORTUNIDADES_CONTACTOS");
 						je.HasData(
-							new OportunidadTieneContacto() { ContactoId = "contacto01@cliente-a.example", OportunidadId = ZENFLOW },
-							new OportunidadTieneContacto() { ContactoId = "contacto02@cliente-a.example", OportunidadId = ZENFLOW },
-							new OportunidadTieneContacto() { ContactoId = "contacto03@cliente-a.example", OportunidadId = ZENFLOW },
-							new OportunidadTieneContacto() { ContactoId = "contacto04@cliente-a.example", OportunidadId = ZENFLOW },
-							new OportunidadTieneContacto() { ContactoId = "contacto05@cliente-a.example", OportunidadId = ZENFLOW },
-							new OportunidadTieneContacto() { ContactoId = "contacto06@cliente-a.example", OportunidadId = ZENFLOW },
-							new OportunidadTieneContacto() { ContactoId = "contacto07@cliente-a.example", OportunidadId = ZENFLOW },
-							new OportunidadTieneContacto() { ContactoId = "contacto08@cliente-b.example", OportunidadId = "TRAVELPOINT" }
+							new OportunidadTieneContacto() { ContactoId = "juan.perez@empresa-a.example", OportunidadId = ZENFLOW },
+							new OportunidadTieneContacto() { ContactoId = "ana.martinez@empresa-a.example", OportunidadId = ZENFLOW },
+							new OportunidadTieneContacto() { ContactoId = "carlos.gomez@empresa-a.example", OportunidadId = ZENFLOW },
+							new OportunidadTieneContacto() { ContactoId = "laura.sanchez@empresa-a.example", OportunidadId = ZENFLOW },
+							new OportunidadTieneContacto() { ContactoId = "david.lopez@empresa-a.example", OportunidadId = ZENFLOW },
+							new OportunidadTieneContacto() { ContactoId = "marta.hernandez@empresa-a.example", OportunidadId = ZENFLOW },
+							new OportunidadTieneContacto() { ContactoId = "jose.ruiz@empresa-a.example", OportunidadId = ZENFLOW },
+							new OportunidadTieneContacto() { ContactoId = "unai.agirre@empresa-c.example", OportunidadId = "TRAVELPOINT" }
 							);
 					}
 				);

@@ -32,7 +32,7 @@ public class ConfiguracionDeSeguimientoActa : IEntityTypeConfiguration<Seguimien
 		SeguimientoReserva seguimiento1 = new()
 		{
 			Id = "SEGUI1",
-			AgendaId = "AGE1",
+			AgendaId = "1000A",
 			Transcripcion = "Transcripcion1",
 			Acta = "Acta1",
 
@@ -40,7 +40,7 @@ public class ConfiguracionDeSeguimientoActa : IEntityTypeConfiguration<Seguimien
 		SeguimientoReserva seguimiento2 = new()
 		{
 			Id = "SEGUI2",
-			AgendaId = "AGE2",
+			AgendaId = "1001A",
 			Transcripcion = "Transcripcion2",
 			Acta = "Acta2",
 		};
