@@ -3,6 +3,7 @@ using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Migrations.Operations;
+using Dalrazo.Crm.Api.Abstracciones.Modelos.Dominio;
 using Dalrazo.Crm.Api.Oracle.Modelos.Contextos;
 
 namespace Dalrazo.Crm.Api.Oracle.Tests;
@@ -24,5 +25,19 @@ public class ModeloTests
             from o in operaciones
             where o is not (InsertDataOperation or UpdateDataOperation or DeleteDataOperation)
             select $"{o.GetType().Name} {(o as ITableMigrationOperation)?.Table} {o.GetType().GetProperty("Name")?.GetValue(o)}");
+    }
+
+    [Fact]
+    public void Los_datos_de_prueba_del_contexto_conservan_sus_claves_y_apuntan_a_filas_sembradas()
+    {
+        using var contexto = new FabricaContextoOracleCrm().CreateDbContext([]);
+        var modelo = contexto.GetService<IDesignTimeModel>().Model;
+        var instantanea = contexto.GetService<IMigrationsAssembly>().ModelSnapshot!.Model;
+        IEnumerable<object?> Oportunidades(IModel m) =>
+            m.FindEntityType(typeof(Oportunidad))!.GetSeedData().Select(f => f["Id"]).Order();
+
+        // Con claves que cambian en cada arranque, la próxima migración borraría las oportunidades y las volvería a insertar.
+        Assert.Equal(Oportunidades(instantanea), Oportunidades(modelo));
+        Assert.Empty(MigracionInicialTests.ReferenciasSinFila(modelo));
     }
 }

@@ -13,7 +13,7 @@ public class FabricaContextoOracleCrm : IDesignTimeDbContextFactory<ContextoOrac
 {
     public ContextoOracleCrm CreateDbContext(string[] args)
     {
-        // Los datos de prueba con Guid.NewGuid() difieren siempre de la instantánea: como con EF Core 8,
+        // Los datos de prueba de las configuraciones difieren de la instantánea: como con EF Core 8,
         // "database update" sigue adelante.
         var opciones = new DbContextOptionsBuilder<ContextoOracleCrm>()
             .ConfigureWarnings(w => w.Ignore(RelationalEventId.PendingModelChangesWarning))

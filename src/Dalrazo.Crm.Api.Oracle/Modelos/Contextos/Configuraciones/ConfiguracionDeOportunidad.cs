@@ -131,7 +131,7 @@ public class ConfiguracionDeOportunidad : IEntityTypeConfiguration<Oportunidad>
 			         },
 					new ()
 			         {
-				         Id = Guid.NewGuid().ToString(),
+				         Id = "9e610936-d2e4-490c-9218-bb219e68ff37",
 				         DeId = "6CADA779-97A7-428A-BE56-97631733D787",
 				         Titulo = "Propuesta de suministro para equipo ciclista profesional",
 				         Fecha = new DateOnly(2024, 07, 11),
@@ -153,7 +153,7 @@ public class ConfiguracionDeOportunidad : IEntityTypeConfiguration<Oportunidad>
 			         },
 			         new ()
 			         {
-				         Id = Guid.NewGuid().ToString(),
+				         Id = "655537f8-1a82-43e3-91f0-ac3ed3964e2b",
 				         DeId = "6CADA779-97A7-428A-BE56-97631733D787",
 				         Titulo = "Venta corporativa a empresa de mensajería en bicicleta",
 				         Fecha = new DateOnly(2025, 04, 11),
@@ -177,7 +177,7 @@ public class ConfiguracionDeOportunidad : IEntityTypeConfiguration<Oportunidad>
 			         },
 			         new ()
 			         {
-				         Id = Guid.NewGuid().ToString(),
+				         Id = "b6dfb3e1-69b2-47b8-84df-615d499190ea",
 				         DeId = "6CADA779-97A7-428A-BE56-97631733D787",
 				         Titulo = "Exportación a distribuidor en Latinoamérica",
 				         Fecha = new DateOnly(2025, 03, 07),
@@ -189,7 +189,7 @@ public class ConfiguracionDeOportunidad : IEntityTypeConfiguration<Oportunidad>
 			         },
 			         new ()
 			         {
-				         Id = Guid.NewGuid().ToString(),
+				         Id = "e3055343-193e-4324-b229-ab5425bbba55",
 				         DeId = "6CADA779-97A7-428A-BE56-97631733D787",
 				         Titulo = "Suministro para tienda online de repuestos",
 				         Fecha = new DateOnly(2025, 04, 15),
@@ -201,7 +201,7 @@ public class ConfiguracionDeOportunidad : IEntityTypeConfiguration<Oportunidad>
 			         },
 			         new ()
 			         {
-				         Id = Guid.NewGuid().ToString(),
+				         Id = "8314d5fe-9c32-4df9-b2b7-bbd646e9a3f1",
 				         DeId = "6CADA779-97A7-428A-BE56-97631733D787",
 				         Titulo = "Convenio con academia de ciclismo",
 				         Fecha = new DateOnly(2025, 04, 15),
@@ -212,7 +212,7 @@ public class ConfiguracionDeOportunidad : IEntityTypeConfiguration<Oportunidad>
 			         },
 			         new ()
 			         {
-				         Id = Guid.NewGuid().ToString(),
+				         Id = "5062eec1-255c-40ac-9a6e-9a48f0526d0d",
 				         DeId = "6CADA779-97A7-428A-BE56-97631733D787",
 				         Titulo = "Colaboración con influencers ciclistas",
 				         Fecha = new DateOnly(2025, 01, 20),
@@ -224,7 +224,7 @@ public class ConfiguracionDeOportunidad : IEntityTypeConfiguration<Oportunidad>
 			         },
 			         new ()
 			         {
-				         Id = Guid.NewGuid().ToString(),
+				         Id = "68c39129-adc7-45ac-93e7-1d7a3a2eae0b",
 				         DeId = "6CADA779-97A7-428A-BE56-97631733D787",
 				         Titulo = "Licitación para gobierno local - Bicicletas públicas",
 				         Fecha = new DateOnly(2025, 01, 13),
