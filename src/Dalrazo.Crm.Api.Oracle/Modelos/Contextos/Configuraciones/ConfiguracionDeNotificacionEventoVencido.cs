@@ -4,9 +4,9 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 using Dalrazo.Crm.Api.Abstracciones.Modelos.Dominio;
 
 namespace Dalrazo.Crm.Api.Oracle.Modelos.Contextos.Configuraciones;
-[EntityTypeConfiguration(typeof(ConfiguracionDeNotificacionEventoVenciddo))]
+[EntityTypeConfiguration(typeof(ConfiguracionDeNotificacionEventoVencido))]
 
-public class ConfiguracionDeNotificacionEventoVenciddo : IEntityTypeConfiguration<NotificacionEventoVencido>
+public class ConfiguracionDeNotificacionEventoVencido : IEntityTypeConfiguration<NotificacionEventoVencido>
 {
     public const string TABLA = "CRM_NOTIFICACIONEVENTOVENCIDO";
     public void Configure(EntityTypeBuilder<NotificacionEventoVencido> entity)
