@@ -4,7 +4,7 @@ using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 using Dalrazo.Crm.Api.Abstracciones.Modelos.Dominio;
 
 namespace Dalrazo.Crm.Api.Oracle.Modelos.Contextos.Configuraciones;
-[EntityTypeConfiguration(typeof(ConfiguracionDeContacto))]
+[EntityTypeConfiguration(typeof(ConfiguracionDeEntidad))]
 
 public class ConfiguracionDeEntidad : IEntityTypeConfiguration<Entidad>
 {
