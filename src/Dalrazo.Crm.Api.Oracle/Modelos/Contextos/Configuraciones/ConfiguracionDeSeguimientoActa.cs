@@ -29,22 +29,20 @@ public class ConfiguracionDeSeguimientoActa : IEntityTypeConfiguration<Seguimien
 		entity.Property(e => e.Revisada)
 			.HasColumnName("Revisada");
 
-		SeguimientoReserva seguimiento1 = new()
-		{
-			Id = "SEGUI1",
-			AgendaId = "1000A",
-			Transcripcion = "Transcripcion1",
-			Acta = "Acta1",
-
-		};
-		SeguimientoReserva seguimiento2 = new()
-		{
-			Id = "SEGUI2",
-			AgendaId = "1001A",
-			Transcripcion = "Transcripcion2",
-			Acta = "Acta2",
-		};
-
-		entity.HasData(seguimiento1, seguimiento2);
+		entity.HasData(
+			new SeguimientoReserva
+			{
+				Id = "SEGUI1",
+				AgendaId = "1000A",
+				Transcripcion = "Transcripcion1",
+				Acta = "Acta1",
+			},
+			new SeguimientoReserva
+			{
+				Id = "SEGUI2",
+				AgendaId = "1001A",
+				Transcripcion = "Transcripcion2",
+				Acta = "Acta2",
+			});
 	}
 }
