@@ -48,7 +48,7 @@ public class ConfiguracionDeActividadInterna : IEntityTypeConfiguration<Activida
             .HasMaxLength(250)
             .IsRequired(false);
 
-        entity.HasOne(e => e.Oportunidad).WithMany().HasForeignKey(e => e.OportunidadId).OnDelete(DeleteBehavior.Cascade);
+        entity.HasOne(e => e.Oportunidad).WithMany(nameof(Oportunidad.Actividades)).HasForeignKey(e => e.OportunidadId).OnDelete(DeleteBehavior.Cascade);
 
         entity.HasData(
             new ActividadInterna

@@ -49,9 +49,9 @@ public class ConfiguracionDeActividadManual : IEntityTypeConfiguration<Actividad
         
 
         entity.HasOne(e => e.Oportunidad)
-            .WithMany()
+            .WithMany(nameof(Oportunidad.Actividades))
             .HasForeignKey(e => e.OportunidadId)
-            .OnDelete(DeleteBehavior.Restrict);
+            .OnDelete(DeleteBehavior.Cascade);
 
         #endregion
 

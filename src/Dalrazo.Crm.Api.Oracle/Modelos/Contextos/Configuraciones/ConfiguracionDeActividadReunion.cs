@@ -80,9 +80,9 @@ public class ConfiguracionDeActividadReunion : IEntityTypeConfiguration<Activida
         
 
         entity.HasOne(e => e.Oportunidad)
-            .WithMany()
+            .WithMany(nameof(Oportunidad.Actividades))
             .HasForeignKey(e => e.OportunidadId)
-            .OnDelete(DeleteBehavior.Restrict);
+            .OnDelete(DeleteBehavior.Cascade);
         
         entity.HasData(
             new ActividadReunion

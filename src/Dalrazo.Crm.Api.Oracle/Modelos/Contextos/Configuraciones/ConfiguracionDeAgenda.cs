@@ -27,6 +27,6 @@ public class ConfiguracionDeAgenda : IEntityTypeConfiguration<Agenda>
 
         // Con OnDelete.NoACtion ACTIVIDAD_INTERNA->OPORTUNIDAD lanza excepción porque puede
         // estar igual que ACTIVIDAD_INTERNA->AGENDA originando un ciclo.
-        entity.HasOne(e => e.Oportunidad).WithMany().HasForeignKey(e => e.OportunidadId).OnDelete(DeleteBehavior.ClientSetNull);
+        entity.HasOne(e => e.Oportunidad).WithMany(o => o.Agenda).HasForeignKey(e => e.OportunidadId).OnDelete(DeleteBehavior.Cascade);
     }
 }
